@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+using System.ComponentModel.Design;
+using DevExpress.Data;
+using DevExpress.Data.Browsing;
+using DevExpress.Utils;
+using DevExpress.XtraPivotGrid.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Design;
+namespace DevExpress.XtraPivotGrid {
+    class ExpressionEditor : ExpressionEditorBase {
+        public ExpressionEditor() : base() { }
+        /// <summary>
+        /// Supplies the pivot-specific form. Only instance and designerHost reach it; value is not
+        /// forwarded.
+        /// </summary>
+        protected override DevExpress.XtraEditors.Design.ExpressionEditorForm CreateForm(object instance, IDesignerHost designerHost, object value) {
+            return new PivotUnboundColumnExpressionEditorForm(instance, designerHost);
+        }
+    }
+}
