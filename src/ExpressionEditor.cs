@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using System.ComponentModel.Design;
-using DevExpress.Data;
-using DevExpress.Data.Browsing;
 using DevExpress.Utils;
 using DevExpress.XtraPivotGrid.Data;
 using DevExpress.XtraEditors;

@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using System.ComponentModel;
 using DevExpress.Utils.Serializing;
-using DevExpress.Utils.Serializing.Helpers;
 namespace DevExpress.XtraPivotGrid {
     public class PivotGridFieldOptionsEx : PivotGridFieldOptions {
         bool readOnly;

@@ -1,4 +1,3 @@
-using DevExpress.Data.PivotGrid;
 using System;
 using System.Runtime.CompilerServices;
 namespace DevExpress.XtraPivotGrid {
