@@ -1,8 +1,4 @@
-using System.Windows.Forms;
 using System.ComponentModel.Design;
-using DevExpress.Utils;
-using DevExpress.XtraPivotGrid.Data;
-using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Design;
 namespace DevExpress.XtraPivotGrid {
     class ExpressionEditor : ExpressionEditorBase {

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 namespace DevExpress.XtraPivotGrid {
 	public class PivotQueryExceptionEventArgs : EventArgs {
 		System.Exception ex;
